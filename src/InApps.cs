@@ -352,12 +352,12 @@ public class InApps : MonoBehaviour
         {
             itemChecked.GetComponentInChildren<tk2dSprite>().SetSprite(itemChecked.GetComponent<Checkbox>().uncheckedSprite);
             itemChecked.GetComponent<Checkbox>().@checked = false;
-            var xproductId = "com.syriza.triviaforspongebobfan." + _checkbox.productCode;
-            Debug.Log("Checked :" + xproductId);
+            var productId = "com.syriza.triviaforspongebobfan." + _checkbox.productCode;
+            Debug.Log("Checked :" + productId);
             _checkbox.GetComponentInChildren<tk2dSprite>().SetSprite(_checkbox.checkedSprite);
             _checkbox.@checked = true;
             for (int i = 0; i < myProducts.Length; i++)
-                if (myProducts[i] == xproductId)
+                if (myProducts[i] == productId)
                 {
                     productChecked = myProducts[i];
                     break;
