@@ -4,7 +4,7 @@ using Parse;
 using UnityEngine;
 using Xunit;
 
-// The store as the game joins it, one test a job. The stand-ins' events and PlayerPrefs are static:
+// The store as the game joins it, a test for each thing it does. The stand-ins' events and PlayerPrefs are static:
 // the tests of this one class run one at a time, and each unsubscribes its store when it ends.
 public class StoreTests : IDisposable
 {
